@@ -6,9 +6,7 @@ namespace HtmlValidation
     {
         public bool processText(ref Values values)
         {
-            string text = values.Text;
-
-            int index = text.IndexOfAny(new char[] { '>' }, values.TextPosition);
+            int index = values.Text.IndexOfAny(new char[] { '>' }, values.TextPosition);
             if (index == -1)
                 return false;
             else
